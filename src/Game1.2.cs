@@ -391,7 +391,7 @@ enemyShips = new GameObject[numEnemyShips];
 		{
 		if ((GamePad.GetState(usuarioconectado).DPad.Down == ButtonState.Pressed || GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y < 0)
 			&& currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.OPCIONTUTORIAL && currentGameState != GameState.OPCION2
-			&& paused == false) 
+			&& paused == true) 
 		{
 		
 		if (mAlphaValue22 == 180 && mAlphaValue23 == 180 && mAlphaValue27 == 180 && mAlphaValue28 == 180 && PRESIONABAJO == 50)
@@ -426,7 +426,7 @@ enemyShips = new GameObject[numEnemyShips];
 		{
 		if ((GamePad.GetState(usuarioconectado).DPad.Up == ButtonState.Pressed || GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y > 0)
 			&& currentGameState != GameState.LOBBY && currentGameState != GameState.OPCION1 && currentGameState != GameState.OPCIONTUTORIAL && currentGameState != GameState.OPCION2
-			&& paused == false) 
+			&& paused == true) 
 		{
 		if (mAlphaValue22 == 255 && PRESIONARRIBA == 50)
 		{mAlphaValue28 = 255;
@@ -493,7 +493,7 @@ enemyShips = new GameObject[numEnemyShips];
 		
 		
 		
-		if ((GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.A)) && currentGameState != GameState.LEVEL00)
+		if ((GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.A)))
 		{
 			
 			//Continue game.

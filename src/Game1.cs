@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Storage;
 // Use Mercury
 using ProjectMercury;
@@ -77,6 +76,8 @@ namespace Anti_aircraft_Warfare
         Texture2D radarfondo;
         Vector2 RadarImageCenter;
         Texture2D RadarImage;
+        // Centre of the radar on the screen: the lower right corner
+        Vector2 RadarCenterPos = new Vector2(1150, 590);
         private const float RadarRange = 56000f;
         private const float RadarRangeSquared = 3.136e+9f;
 

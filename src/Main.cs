@@ -10,7 +10,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
 using Microsoft.Xna.Framework.Storage;
 using System.Security.Cryptography;
 
@@ -80,6 +79,18 @@ namespace Anti_aircraft_Warfare
             LEVEL3,
             CHOICE,
             DEAD,
+            LOBBY,
+            OPCION1,
+            OPCION2,
+            OPCION3,
+            OPCIONTUTORIAL,
+            HIGHSCORE,
+            OTHER,
+            TRIAL,
+            LEVEL_CHANGE,
+            LEVEL00,
+            ESTADISTICAS,
+            DEAD1,
         }
         GameState currentGameState = GameState.START;
 
@@ -97,6 +108,8 @@ namespace Anti_aircraft_Warfare
             Normal,
             Avanzado,
             Professional,
+            Easy,
+            Hard,
         }
         Dificultadjuego currentdificultadjuego = Dificultadjuego.Normal;
 

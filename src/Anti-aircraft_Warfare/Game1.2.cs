@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Graphics.PackedVector;
 
 namespace Anti_aircraft_Warfare
 {
@@ -728,6 +727,34 @@ namespace Anti_aircraft_Warfare
             }
         }
 
+        // Un misil que alcanza un avion lo derriba
+        private void TestCollision(GameObject missile)
+        {
+            foreach (GameObject[] planes in new GameObject[][] { enemyShips, enemyShips1, enemyShips2, enemyShips3 })
+            {
+                foreach (GameObject plane in planes)
+                {
+                    if (plane.alive == true && Vector3.Distance(plane.position, missile.position) < 2000)
+                    {
+                        plane.alive = false;
+                        missile.alive = false;
+                        Score += 100;
+                        shoot = true;
+                        soundexplosionenemy.Play();
+                        posicionexplosiones = plane.position;
+                        controlexplosion = 30;
+                        barra1.Valor -= 100;
+                        return;
+                    }
+                }
+            }
+        }
+
+        private void TestCollision1(GameObject missile)
+        {
+            TestCollision(missile);
+        }
+
         private void FireMissile()
         {
             // Busca un misil desocupado
@@ -765,6 +792,17 @@ namespace Anti_aircraft_Warfare
             return Vector3.Normalize(
                 Vector3.Transform(Vector3.Forward, muzzlerotationmatrix)) *
                 missilePower;
+        }
+
+        private Vector3 GetMissileMuzzleVelocity1()
+        {
+            Matrix muzzlerotationmatrix = Matrix.CreateFromYawPitchRoll(
+                camera.HeadingDegrees * MathHelper.Pi / 180,
+                camera.PitchDegrees * MathHelper.Pi / 180,
+                0f);
+            return Vector3.Normalize(
+                Vector3.Transform(Vector3.Forward, muzzlerotationmatrix)) *
+                missilePower1;
         }
 
         private void FireMissile1()

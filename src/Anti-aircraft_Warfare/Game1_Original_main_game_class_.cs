@@ -17,7 +17,6 @@ namespace Anti_aircraft_Warfare
     
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Media;
-    using Microsoft.Xna.Framework.Net;
     using Microsoft.Xna.Framework.Storage;
     #endregion
     /// <summary>
