@@ -796,13 +796,7 @@ namespace Anti_aircraft_Warfare
 
         private Vector3 GetMissileMuzzleVelocity1()
         {
-            Matrix muzzlerotationmatrix = Matrix.CreateFromYawPitchRoll(
-                camera.HeadingDegrees * MathHelper.Pi / 180,
-                camera.PitchDegrees * MathHelper.Pi / 180,
-                0f);
-            return Vector3.Normalize(
-                Vector3.Transform(Vector3.Forward, muzzlerotationmatrix)) *
-                missilePower1;
+            return GetMissileMuzzleVelocity() * (missilePower1 / missilePower);
         }
 
         private void FireMissile1()

@@ -25,7 +25,6 @@ namespace Microsoft.Xna.Framework.GamerServices
         static readonly SignedInGamerCollection signedInGamers = new SignedInGamerCollection();
 
         public static SignedInGamerCollection SignedInGamers { get { return signedInGamers; } }
-        public string Gamertag { get; internal set; }
     }
 
     public class SignedInGamer : Gamer
@@ -69,7 +68,7 @@ namespace Microsoft.Xna.Framework.GamerServices
 
         public static void ShowSignIn(int paneCount, bool onlineOnly)
         {
-            Gamer.SignedInGamers.SignIn(PlayerIndex.One, new SignedInGamer { Gamertag = "Player1" });
+            Gamer.SignedInGamers.SignIn(PlayerIndex.One, new SignedInGamer());
             Console.WriteLine("Guide: Player1 signed in on PlayerIndex.One with a local profile (not Live)");
         }
 

@@ -14,8 +14,6 @@ namespace Microsoft.Xna.Framework
             Y = y;
         }
 
-        public static Vector2 Zero { get { return new Vector2(0, 0); } }
-
         public float LengthSquared()
         {
             return X * X + Y * Y;

@@ -122,7 +122,7 @@ namespace Anti_aircraft_Warfare.Tests
     }
 
     /// <summary>
-    /// Standard input from a list of lines, string arrays of lines, and actions run before the next line is read.
+    /// Standard input from lines, arrays of them, and actions run before the next line is read.
     /// </summary>
     class Script : TextReader
     {
@@ -130,11 +130,15 @@ namespace Anti_aircraft_Warfare.Tests
 
         public Script(IEnumerable<object> script)
         {
+            Add(script);
+        }
+
+        void Add(IEnumerable<object> script)
+        {
             foreach (object step in script)
             {
-                if (step is string[] lines)
-                    foreach (string line in lines)
-                        steps.Enqueue(line);
+                if (step is IEnumerable<object> lines && !(step is string))
+                    Add(lines);
                 else
                     steps.Enqueue(step);
             }
@@ -147,10 +151,10 @@ namespace Anti_aircraft_Warfare.Tests
 
         public override string ReadLine()
         {
-            while (steps.Count > 0 && steps.Peek() is Action action)
+            while (steps.Count > 0 && steps.Peek() is Delegate action)
             {
                 steps.Dequeue();
-                action();
+                action.DynamicInvoke();
             }
             return steps.Count > 0 ? (string)steps.Dequeue() : null;
         }
