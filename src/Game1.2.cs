@@ -53,7 +53,7 @@ namespace Anti_aircraft_Warfare
 					controlpause8 = 100;//permetir entrar en menú de pausa
 					
 				}
-				else
+				else if (Guide.IsVisible == false)
 				{
 					Guide.ShowSignIn(1, false);
 				}
@@ -62,7 +62,7 @@ namespace Anti_aircraft_Warfare
 
 		for (PlayerIndex i = PlayerIndex.One; i <= PlayerIndex.Four; i++)
 		{
-			if (GamePad.GetState(i).Buttons.X == ButtonState.Pressed && device == null && currentGameState == GameState.LOBBY)
+			if (GamePad.GetState(i).Buttons.X == ButtonState.Pressed && device == null && currentGameState == GameState.LOBBY && Guide.IsVisible == false)
 			{
 			usuarioconectado=i;
 			device = null;
@@ -321,8 +321,6 @@ controlhouse1 = 34;
 		if (GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed && currentGameState == GameState.LEVEL_CHANGE && cargavalor <= 0) 
 			{
 				sonidomenuinstancia.Play();
-				
-				currentGameState = GameState.LEVEL00;
 			}
 		}
 
@@ -722,7 +720,6 @@ mAlphaValue23 = 180;//se activa la opción 2 y se desactiva la opción 4 del men
 			{
 				currentGameState = GameState.LEVEL00;
 			camera.Position = new Vector3(0.0f, 110.0f, 0.0f);
-			level++;
 			tiempobombardeo = new TimeSpan(0, 0, 0);
 			timeremain = new TimeSpan(0, 3, 0);
 			

@@ -91,7 +91,8 @@ namespace Anti_aircraft_Warfare
 
             float degrees = ROTATION_SPEED * (float)gameTime.ElapsedGameTime.TotalSeconds;
             HeadingDegrees -= right * degrees;
-            PitchDegrees += up * degrees;
+            // Short of straight up or down, where the view has no up.
+            PitchDegrees = Math.Clamp(PitchDegrees + up * degrees, -89.0f, 89.0f);
         }
     }
 }

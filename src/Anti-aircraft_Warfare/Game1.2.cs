@@ -358,7 +358,8 @@ namespace Anti_aircraft_Warfare
                     {
                         if (enemybomb.alive == true && health >= 0)
                         {
-                            enemybomb.position += enemybomb.velocity; 
+                            if (enemyship == enemyShips[0]) // once a frame, not once a ship
+                                enemybomb.position += enemybomb.velocity;
 
                             if (enemybomb.position.Y < WEAPON_Z_OFFSET)
                             {
@@ -436,7 +437,8 @@ namespace Anti_aircraft_Warfare
                     {
                         if (enemybomb.alive == true && health >= 0)
                         {
-                            enemybomb.position += enemybomb.velocity;
+                            if (enemyship == enemyShips1[0]) // once a frame, not once a ship
+                                enemybomb.position += enemybomb.velocity;
 
                             if (enemybomb.position.Y < WEAPON_Z_OFFSET)
                             {
@@ -515,7 +517,8 @@ namespace Anti_aircraft_Warfare
                     {
                         if (enemybomb.alive == true && health >= 0)
                         {
-                            enemybomb.position += enemybomb.velocity;
+                            if (enemyship == enemyShips2[0]) // once a frame, not once a ship
+                                enemybomb.position += enemybomb.velocity;
 
                             if (enemybomb.position.Y < WEAPON_Z_OFFSET)
                             {
@@ -594,7 +597,8 @@ namespace Anti_aircraft_Warfare
                     {
                         if (enemybomb.alive == true && health >= 0)
                         {
-                            enemybomb.position += enemybomb.velocity;
+                            if (enemyship == enemyShips3[0]) // once a frame, not once a ship
+                                enemybomb.position += enemybomb.velocity;
 
                             if (enemybomb.position.Y < WEAPON_Z_OFFSET)
                             {

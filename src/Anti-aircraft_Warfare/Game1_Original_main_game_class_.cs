@@ -55,7 +55,7 @@ namespace Anti_aircraft_Warfare
                     spriteBatch.DrawString(Puntaje, message3, new Vector2(windowWidth / 2 - 280, windowHeight / 2 - 100), Color.LightBlue);
                     string message4 = "required to play this game: ";
                     spriteBatch.DrawString(Puntaje, message4, new Vector2(windowWidth / 2 - 300, windowHeight / 2 - 50), Color.LightBlue);
-                    string message2 = "Press X to continue: " + controlstorage;
+                    string message2 = "Press X to continue: ";
                     spriteBatch.DrawString(Puntaje, message2, new Vector2(windowWidth / 2 - 200, windowHeight / 2), Color.LightBlue);
 
                     spriteBatch.End();

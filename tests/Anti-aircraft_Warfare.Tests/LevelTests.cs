@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -16,7 +17,7 @@ namespace Anti_aircraft_Warfare.Tests
                     "100", () => Assert.Contains("text \"G...\" Blue", play.Screen),
                     () => Assert.Contains("text \"Press A to begin...\" Red", play.Screen), "A");
 
-                Assert.Contains("model Models/dome at (0, 100, 0)", play.Screen);
+                Assert.Contains("model Models/dome at (0, 110, 0)", play.Screen);
                 Assert.Contains("text \"LIVES: 3\"", play.Screen);
                 Assert.Contains("text \"HEALTH: 100\"", play.Screen);
                 Assert.Contains("text \"LEVEL: 1\"", play.Screen);
@@ -25,15 +26,18 @@ namespace Anti_aircraft_Warfare.Tests
             }
         }
 
-        [Fact]
-        public void KeysAStartsTheLevelAndSavesTheHighScoreForTheNextStart()
+        [Theory]
+        [InlineData("A")]
+        [InlineData("Keys.A")]
+        public void AOrKeysAStartsTheFirstLevelAndSavesTheHighScoreForTheNextStart(string button)
         {
             string folder;
             using (Play play = new Play())
             {
                 folder = play.Folder;
-                play.Run(Play.ToLobby, "A", "800", () => play.Set("Score", 700), "1", "Keys.A");
+                play.Run(Play.ToLobby, "A", "800", () => play.Set("Score", 700), "1", button);
                 Assert.Contains("text \"SCORE: 700\"", play.Screen);
+                Assert.Contains("text \"LEVEL: 1\"", play.Screen);
             }
             using (Play play = new Play(paid: true, folder: folder))
             {
@@ -43,10 +47,38 @@ namespace Anti_aircraft_Warfare.Tests
         }
 
         [Fact]
-        public void ABombOnTheGunTakesHealthAndAtZeroALife()
+        public void ASaveThatFailsIsToldAndTheLevelGoesOn()
         {
             using (Play play = new Play())
             {
+                Directory.CreateDirectory(Path.Combine(play.Folder, "SavedGames", "AA-Warfare", "GameData.sav"));
+                play.Run(Play.ToLevel, "10");
+
+                Assert.Contains("Guide: message box \"AA-Warfare\": An error was encountered while writing", play.Output.ToString());
+                Assert.Contains("text \"TIME: 2:59\"", play.Screen);
+            }
+        }
+
+        [Fact]
+        public void BombsFallOnceAFrameAndOneOnTheGunTakesHealthAndAtZeroALife()
+        {
+            using (Play play = new Play())
+            {
+                string[] groups = { "enemybombShips", "enemybombShips1", "enemybombShips2", "enemybombShips3" };
+                play.Run(Play.ToLevel, () =>
+                {
+                    play.Set("tiempobombardeo", TimeSpan.FromSeconds(10));
+                    foreach (string group in groups)
+                    {
+                        GameObject bomb = play.Get<GameObject[]>(group)[0];
+                        bomb.alive = true;
+                        bomb.position = new Vector3(0, 10000, -10000);
+                        bomb.velocity = new Vector3(0, -10, 0);
+                    }
+                }, "1");
+                foreach (string group in groups)
+                    Assert.Equal(9990, play.Get<GameObject[]>(group)[0].position.Y);
+
                 play.Run(Play.ToLevel, () => play.DropBombOnGun(), "1");
                 Assert.Contains("text \"HEALTH: 75\"", play.Screen);
 
@@ -92,7 +124,7 @@ namespace Anti_aircraft_Warfare.Tests
                 {
                     play.Set("posicionexplosiones", new Vector3(0, 100, -1000));
                     play.Set("controlexplosion", 30);
-                }, "30", () => Assert.Contains("sprite Textures/explosion at (640, 377)", play.Screen), "120");
+                }, "30", () => Assert.Contains("sprite Textures/explosion at (640, 384)", play.Screen), "120");
 
                 Assert.DoesNotContain("Textures/explosion", play.Screen);
             }

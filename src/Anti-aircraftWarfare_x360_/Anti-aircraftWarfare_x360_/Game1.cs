@@ -351,18 +351,27 @@ namespace Anti_aircraft_Warfare
 
         void SaveGameData(StorageDevice device)
         {
-            using (StorageContainer container = device.OpenContainer("AA-Warfare"))
+            try
             {
-                string filename = Path.Combine(container.Path, "GameData.sav");
-                using (FileStream filestream = new FileStream(filename, FileMode.Create))
+                using (StorageContainer container = device.OpenContainer("AA-Warfare"))
                 {
-                    using (BinaryWriter writer = new BinaryWriter(filestream))
+                    string filename = Path.Combine(container.Path, "GameData.sav");
+                    using (FileStream filestream = new FileStream(filename, FileMode.Create))
                     {
-                        // Write data here
-                        writer.Write(highscore1);
-                        writer.Write(highlevel1);
+                        using (BinaryWriter writer = new BinaryWriter(filestream))
+                        {
+                            // Write data here
+                            writer.Write(highscore1);
+                            writer.Write(highlevel1);
+                        }
                     }
                 }
+            }
+            catch
+            {
+                if (!Guide.IsVisible)
+                    Guide.BeginShowMessageBox("AA-Warfare", "An error was encountered while writing to the Storage device. Your data will not be saved.",
+                        new string[] { "Ok" }, 0, MessageBoxIcon.Alert, confirmwarning, null);
             }
         }
 
