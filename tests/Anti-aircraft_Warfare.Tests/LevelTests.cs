@@ -69,12 +69,7 @@ namespace Anti_aircraft_Warfare.Tests
                 {
                     play.Set("tiempobombardeo", TimeSpan.FromSeconds(10));
                     foreach (string group in groups)
-                    {
-                        GameObject bomb = play.Get<GameObject[]>(group)[0];
-                        bomb.alive = true;
-                        bomb.position = new Vector3(0, 10000, -10000);
-                        bomb.velocity = new Vector3(0, -10, 0);
-                    }
+                        play.DropBomb(group, new Vector3(0, 10000, -10000));
                 }, "1");
                 foreach (string group in groups)
                     Assert.Equal(9990, play.Get<GameObject[]>(group)[0].position.Y);

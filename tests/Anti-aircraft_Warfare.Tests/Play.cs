@@ -104,9 +104,15 @@ namespace Anti_aircraft_Warfare.Tests
         // Drops a bomb just over the gun.
         public void DropBombOnGun()
         {
-            GameObject bomb = Get<GameObject[]>("enemybombShips")[0];
+            DropBomb("enemybombShips", new Vector3(0, 1000, 0));
+        }
+
+        // Drops the first bomb of a group from the given place, falling 10 a frame.
+        public void DropBomb(string group, Vector3 position)
+        {
+            GameObject bomb = Get<GameObject[]>(group)[0];
             bomb.alive = true;
-            bomb.position = new Vector3(0, 1000, 0);
+            bomb.position = position;
             bomb.velocity = new Vector3(0, -10, 0);
         }
 

@@ -32,10 +32,8 @@ namespace Anti_aircraft_Warfare.Tests
         {
             using (Play play = new Play())
             {
-                play.Run(Play.ToLevel, () => play.Camera.controlaxis = 100, "30 RightThumbstickUp");
-                Assert.True(play.Camera.PitchDegrees < -20, "pitch " + play.Camera.PitchDegrees);
-
-                play.Run(Play.ToLevel, () => play.Camera.controlaxis = 100, "150 RightThumbstickUp");
+                play.Run(Play.ToLevel, () => play.Camera.controlaxis = 100, "30 RightThumbstickUp",
+                    () => Assert.True(play.Camera.PitchDegrees < -20, "pitch " + play.Camera.PitchDegrees), "120 RightThumbstickUp");
                 Assert.Equal(-89, play.Camera.PitchDegrees);
 
                 play.Run(Play.ToLevel, () => play.Camera.controleje = 200, "30 RightThumbstickUp", "200", "Start", "30 RightThumbstickUp");
