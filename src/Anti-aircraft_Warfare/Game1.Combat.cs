@@ -85,20 +85,20 @@ namespace Anti_aircraft_Warfare
                     }
                 }
 
-                foreach (GameObject nube in enemyShips1)
+                foreach (GameObject enemyship in enemyShips1)
                 {
-                    if (nube.alive == true)
+                    if (enemyship.alive == true)
                     {
-                        if (Vector3.Distance(nube.position, new Vector3(camera.Position.X, 40, camera.Position.Z - 450)) < 50
+                        if (Vector3.Distance(enemyship.position, new Vector3(camera.Position.X, 40, camera.Position.Z - 450)) < 50
                             && currentGameState != GameState.ESTADISTICAS)
                         {
-                            nube.alive = false;
+                            enemyship.alive = false;
                             Score += 100;
                             shoot = true;
                             break;
                         }
                         else if (currentGameState != GameState.LEVEL00)
-                            nube.alive = false;
+                            enemyship.alive = false;
                     }
                 }
 
@@ -126,20 +126,20 @@ namespace Anti_aircraft_Warfare
                     }
                 }
 
-                foreach(GameObject meteorito in enemyShips2)
+                foreach(GameObject enemyship in enemyShips2)
                 {
-                    if (meteorito.alive == true)
+                    if (enemyship.alive == true)
                     {
-                        if (Vector3.Distance(meteorito.position, new Vector3(camera.Position.X, 40, camera.Position.Z - 450)) < 50
+                        if (Vector3.Distance(enemyship.position, new Vector3(camera.Position.X, 40, camera.Position.Z - 450)) < 50
                             && currentGameState != GameState.ESTADISTICAS)
                         {
-                            meteorito.alive = false;
+                            enemyship.alive = false;
                             Score += 100;
                             shoot = true;
                             break;
                         }
                         else if (currentGameState != GameState.LEVEL00)
-                            meteorito.alive = false;
+                            enemyship.alive = false;
                     }
                 }
 
@@ -167,57 +167,57 @@ namespace Anti_aircraft_Warfare
                     }
                 }
 
-                foreach (GameObject purpura in enemyShips3)
+                foreach (GameObject enemyship in enemyShips3)
                 {
-                    if (purpura.alive == true)
+                    if (enemyship.alive == true)
                     {
-                        if (Vector3.Distance(purpura.position, new Vector3(camera.Position.X, 40, camera.Position.Z - 450)) < 50
+                        if (Vector3.Distance(enemyship.position, new Vector3(camera.Position.X, 40, camera.Position.Z - 450)) < 50
                             && currentGameState != GameState.ESTADISTICAS)
                         {
-                            purpura.alive = false;
+                            enemyship.alive = false;
                             Score += 100;
                             shoot = true;
                             break;
                         }
                         else if (currentGameState != GameState.LEVEL00)
-                            purpura.alive = false;
+                            enemyship.alive = false;
                     }
                 }
 
                 //CASAS
 
-                foreach(GameObject enemyship in enemyhouseShips)
+                foreach(GameObject house in enemyhouseShips)
                 {
-                    if (enemyship.alive == true)
+                    if (house.alive == true)
                     { 
-                        enemyship.position += enemyship.velocity;
-                         if((camera.Position.Z - enemyship.position.Z) < 0)
-                            enemyship.alive = false;
+                        house.position += house.velocity;
+                         if((camera.Position.Z - house.position.Z) < 0)
+                            house.alive = false;
                     }
-                    else if (enemyship.alive == false)
+                    else if (house.alive == false)
                     {
-                        enemyship.alive = true;
+                        house.alive = true;
 
-                        enemyship.position = new Vector3(
+                        house.position = new Vector3(
                                 MathHelper.Lerp(shipMinPositionhouse.X, shipMaxPositionhouse.X, (float)r.NextDouble()),
                                 MathHelper.Lerp(shipMinPositionhouse.Y, shipMaxPositionhouse.Y, (float)r.NextDouble()),
                                 MathHelper.Lerp(shipMinPositionhouse.Z, shipMaxPositionhouse.Z, (float)r.NextDouble()));
                     }
                 }
 
-                foreach (GameObject enemybombship in enemybombShips)
+                foreach (GameObject enemybomb in enemybombShips)
                 {
                     foreach (GameObject house in enemyhouseShips)
                     {
                         if (house.alive == true)
                         {
-                            if (Vector3.Distance(house.position, enemybombship.position) < 2000)
+                            if (Vector3.Distance(house.position, enemybomb.position) < 2000)
                             {
                                 house.alive = false;
                                 Score += 100;
                                 soundexplosionenemy.Play();
                                 posicionexplosiones = new Vector3(house.position.X, 800, house.position.Z);
-                                enemybombship.alive = false;
+                                enemybomb.alive = false;
                                 controlexplosion = 30;
                                 controlhouse1 -= 1;
                                 break;
@@ -228,36 +228,36 @@ namespace Anti_aircraft_Warfare
                     }
                 }
 
-                foreach (GameObject enemyship in enemyhouseShips1)
+                foreach (GameObject house in enemyhouseShips1)
                 {
-                    if (enemyship.alive == true)
+                    if (house.alive == true)
                     {
-                        enemyship.position += enemyship.velocity;
+                        house.position += house.velocity;
                     }
-                    else if (enemyship.alive == false)
+                    else if (house.alive == false)
                     {
-                        enemyship.alive = true;
+                        house.alive = true;
 
-                        enemyship.position = new Vector3(
+                        house.position = new Vector3(
                                 MathHelper.Lerp(shipMinPositionhouse1.X, shipMaxPositionhouse1.X, (float)r.NextDouble()),
                                 MathHelper.Lerp(shipMinPositionhouse1.Y, shipMaxPositionhouse1.Y, (float)r.NextDouble()),
                                 MathHelper.Lerp(shipMinPositionhouse1.Z, shipMaxPositionhouse1.Z, (float)r.NextDouble()));
                     }
                 }
 
-                foreach (GameObject enemybombship1 in enemybombShips1)
+                foreach (GameObject enemybomb in enemybombShips1)
                 {
                     foreach (GameObject house in enemyhouseShips1)
                     {
                         if (house.alive == true)
                         {
-                            if (Vector3.Distance(house.position, enemybombship1.position) < 2000)
+                            if (Vector3.Distance(house.position, enemybomb.position) < 2000)
                             {
                                 house.alive = false;
                                 Score += 100;
                                 soundexplosionenemy.Play();
                                 posicionexplosiones = new Vector3(house.position.X, 800, house.position.Z);
-                                enemybombship1.alive = false;
+                                enemybomb.alive = false;
                                 controlexplosion = 30;
                                 controlhouse1 -= 1;
                                 break;
@@ -268,36 +268,36 @@ namespace Anti_aircraft_Warfare
                     }
                 }
 
-                foreach (GameObject enemyship in enemyhouseShips2)
+                foreach (GameObject house in enemyhouseShips2)
                 {
-                    if (enemyship.alive == true)
+                    if (house.alive == true)
                     {
-                        enemyship.position += enemyship.velocity;
+                        house.position += house.velocity;
                     }
-                    else if (enemyship.alive == false)
+                    else if (house.alive == false)
                     {
-                        enemyship.alive = true;
+                        house.alive = true;
 
-                        enemyship.position = new Vector3(
+                        house.position = new Vector3(
                                 MathHelper.Lerp(shipMinPositionhouse2.X, shipMaxPositionhouse2.X, (float)r.NextDouble()),
                                 MathHelper.Lerp(shipMinPositionhouse2.Y, shipMaxPositionhouse2.Y, (float)r.NextDouble()),
                                 MathHelper.Lerp(shipMinPositionhouse2.Z, shipMaxPositionhouse2.Z, (float)r.NextDouble()));
                     }
                 }
 
-                foreach (GameObject enemybombship2 in enemybombShips3)
+                foreach (GameObject enemybomb in enemybombShips3)
                 {
                     foreach (GameObject house in enemyhouseShips2)
                     {
                         if (house.alive == true)
                         {
-                            if (Vector3.Distance(house.position, enemybombship2.position) < 2000)
+                            if (Vector3.Distance(house.position, enemybomb.position) < 2000)
                             {
                                 house.alive = false;
                                 Score += 100;
                                 soundexplosionenemy.Play();
                                 posicionexplosiones = new Vector3(house.position.X, 800, house.position.Z);
-                                enemybombship2.alive = false;
+                                enemybomb.alive = false;
                                 controlexplosion = 30;
                                 controlhouse1 -= 1;
                                 break;
@@ -309,36 +309,36 @@ namespace Anti_aircraft_Warfare
                     }
                 }
 
-                foreach (GameObject enemyship in enemyhouseShips3)
+                foreach (GameObject house in enemyhouseShips3)
                 {
-                    if (enemyship.alive == true)
+                    if (house.alive == true)
                     {
-                        enemyship.position += enemyship.velocity;
+                        house.position += house.velocity;
                     }
-                    else if (enemyship.alive == false)
+                    else if (house.alive == false)
                     {
-                        enemyship.alive = true;
+                        house.alive = true;
 
-                        enemyship.position = new Vector3(
+                        house.position = new Vector3(
                                 MathHelper.Lerp(shipMinPositionhouse3.X, shipMaxPositionhouse3.X, (float)r.NextDouble()),
                                 MathHelper.Lerp(shipMinPositionhouse3.Y, shipMaxPositionhouse3.Y, (float)r.NextDouble()),
                                 MathHelper.Lerp(shipMinPositionhouse3.Z, shipMaxPositionhouse3.Z, (float)r.NextDouble()));
                     }
                 }
 
-                foreach (GameObject enemybombship in enemybombShips2)
+                foreach (GameObject enemybomb in enemybombShips2)
                 {
                     foreach (GameObject house in enemyhouseShips3)
                     {
                         if (house.alive == true)
                         {
-                            if (Vector3.Distance(house.position, enemybombship.position) < 2000)
+                            if (Vector3.Distance(house.position, enemybomb.position) < 2000)
                             {
                                 house.alive = false;
                                 Score += 100;
                                 soundexplosionenemy.Play();
                                 posicionexplosiones = new Vector3(house.position.X, 800, house.position.Z);
-                                enemybombship.alive = false;
+                                enemybomb.alive = false;
                                 controlexplosion = 30;
                                 controlhouse1 -= 1;
                                 break;
@@ -384,14 +384,14 @@ namespace Anti_aircraft_Warfare
 
                     //SONIDO DE EXPLOSIÓN ENEMIGO
 
-                    foreach (GameObject fish in enemybombShips)
+                    foreach (GameObject enemybomb in enemybombShips)
                     {
-                        if (fish.alive == true)
+                        if (enemybomb.alive == true)
                         {
-                            if (Vector3.Distance(fish.position, camera.Position) < 4000)
+                            if (Vector3.Distance(enemybomb.position, camera.Position) < 4000)
                             {
                                 if(currentdificultadjuego==Dificultadjuego.Easy){
-                                fish.alive = false;
+                                enemybomb.alive = false;
                                 Score += 100;
                                 health -= 25;
                                 controlhumo = 100;
@@ -399,7 +399,7 @@ namespace Anti_aircraft_Warfare
                                 break;
                                 }else if (currentdificultadjuego == Dificultadjuego.Normal)
                                 {
-                                fish.alive = false;
+                                enemybomb.alive = false;
                                 Score += 100;
                                 health -= 25;
                                 controlhumo = 100;
@@ -407,7 +407,7 @@ namespace Anti_aircraft_Warfare
                                 break;
                                 }else if (currentdificultadjuego == Dificultadjuego.Hard)
                                 {
-                                fish.alive = false;
+                                enemybomb.alive = false;
                                 Score += 100;
                                 health -= 25;
                                 controlhumo = 100;
@@ -417,13 +417,13 @@ namespace Anti_aircraft_Warfare
                             }
                             if (currentGameState == GameState.LEVEL00)
                             {
-                                if (fish.position.Z <= -30000)
-                                    fish.alive = false;
+                                if (enemybomb.position.Z <= -30000)
+                                    enemybomb.alive = false;
                             }
                             if (tiempobombardeo.Seconds <= 2)
-                                fish.alive = false;
+                                enemybomb.alive = false;
                            if (currentGameState != GameState.LEVEL00)
-                             fish.alive = false;
+                             enemybomb.alive = false;
                             
                         }
                     }
@@ -461,15 +461,15 @@ namespace Anti_aircraft_Warfare
                         }
                     }
 
-                    foreach (GameObject fish in enemybombShips1)
+                    foreach (GameObject enemybomb in enemybombShips1)
                     {
-                        if (fish.alive == true)
+                        if (enemybomb.alive == true)
                         {
-                            if (Vector3.Distance(fish.position, camera.Position) < 4000)
+                            if (Vector3.Distance(enemybomb.position, camera.Position) < 4000)
                             {
                                 if (currentdificultadjuego == Dificultadjuego.Easy)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -478,7 +478,7 @@ namespace Anti_aircraft_Warfare
                                 }
                                 else if (currentdificultadjuego == Dificultadjuego.Normal)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -487,7 +487,7 @@ namespace Anti_aircraft_Warfare
                                 }
                                 else if (currentdificultadjuego == Dificultadjuego.Hard)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -497,13 +497,13 @@ namespace Anti_aircraft_Warfare
                             }
                             if (currentGameState == GameState.LEVEL00)
                             {
-                                if (fish.position.Z >= 30000)
-                                    fish.alive = false;
+                                if (enemybomb.position.Z >= 30000)
+                                    enemybomb.alive = false;
                             }
                             if (tiempobombardeo.Seconds <= 2)
-                                fish.alive = false;
+                                enemybomb.alive = false;
                             if (currentGameState != GameState.LEVEL00)
-                                fish.alive = false;
+                                enemybomb.alive = false;
                             
                         }
                     }
@@ -541,15 +541,15 @@ namespace Anti_aircraft_Warfare
                         }
                     }
 
-                    foreach (GameObject fish in enemybombShips2)
+                    foreach (GameObject enemybomb in enemybombShips2)
                     {
-                        if (fish.alive == true)
+                        if (enemybomb.alive == true)
                         {
-                            if (Vector3.Distance(fish.position, camera.Position) < 4000)
+                            if (Vector3.Distance(enemybomb.position, camera.Position) < 4000)
                             {
                                 if (currentdificultadjuego == Dificultadjuego.Easy)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -558,7 +558,7 @@ namespace Anti_aircraft_Warfare
                                 }
                                 else if (currentdificultadjuego == Dificultadjuego.Normal)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -567,7 +567,7 @@ namespace Anti_aircraft_Warfare
                                 }
                                 else if (currentdificultadjuego == Dificultadjuego.Hard)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -577,13 +577,13 @@ namespace Anti_aircraft_Warfare
                             }
                             if (currentGameState == GameState.LEVEL00)
                             {
-                                if (fish.position.X <= -30000)
-                                    fish.alive = false;
+                                if (enemybomb.position.X <= -30000)
+                                    enemybomb.alive = false;
                             }
                             if (tiempobombardeo.Seconds <= 2)
-                                fish.alive = false;
+                                enemybomb.alive = false;
                             if (currentGameState != GameState.LEVEL00)
-                                fish.alive = false;
+                                enemybomb.alive = false;
                             
                         }
                     }
@@ -621,15 +621,15 @@ namespace Anti_aircraft_Warfare
                         }
                     }
 
-                    foreach (GameObject fish in enemybombShips3)
+                    foreach (GameObject enemybomb in enemybombShips3)
                     {
-                        if (fish.alive == true)
+                        if (enemybomb.alive == true)
                         {
-                            if (Vector3.Distance(fish.position, camera.Position) < 4000)
+                            if (Vector3.Distance(enemybomb.position, camera.Position) < 4000)
                             {
                                 if (currentdificultadjuego == Dificultadjuego.Easy)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -638,7 +638,7 @@ namespace Anti_aircraft_Warfare
                                 }
                                 else if (currentdificultadjuego == Dificultadjuego.Normal)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -647,7 +647,7 @@ namespace Anti_aircraft_Warfare
                                 }
                                 else if (currentdificultadjuego == Dificultadjuego.Hard)
                                 {
-                                    fish.alive = false;
+                                    enemybomb.alive = false;
                                     Score += 100;
                                     health -= 25;
                                     controlhumo = 100;
@@ -657,13 +657,13 @@ namespace Anti_aircraft_Warfare
                             }
                             if (currentGameState == GameState.LEVEL00)
                             {
-                                if (fish.position.X >= 30000)
-                                    fish.alive = false;
+                                if (enemybomb.position.X >= 30000)
+                                    enemybomb.alive = false;
                             }
                             if (tiempobombardeo.Seconds <= 2)
-                                fish.alive = false;
+                                enemybomb.alive = false;
                             if (currentGameState != GameState.LEVEL00)
-                                fish.alive = false;
+                                enemybomb.alive = false;
                             
                         }
                     }
