@@ -377,7 +377,7 @@ namespace Anti_aircraft_Warfare
                                     enemyship.position.X, enemyship.position.Y, enemyship.position.Z);
 
                             enemybomb.velocity = new Vector3(0f,
-                                    -MathHelper.Lerp(8f, shipMaxVelocity1, (float)r.NextDouble()),
+                                    -MathHelper.Lerp(shipMinVelocity1, shipMaxVelocity1, (float)r.NextDouble()),
                                     0f);
                         }
                     }
@@ -456,7 +456,7 @@ namespace Anti_aircraft_Warfare
                                     enemyship.position.X, enemyship.position.Y, enemyship.position.Z);
 
                             enemybomb.velocity = new Vector3(0f,
-                                    -MathHelper.Lerp(8f, shipMaxVelocity1, (float)r.NextDouble()),
+                                    -MathHelper.Lerp(shipMinVelocity1, shipMaxVelocity1, (float)r.NextDouble()),
                                     0f);
                         }
                     }
@@ -536,7 +536,7 @@ namespace Anti_aircraft_Warfare
                                     enemyship.position.X, enemyship.position.Y, enemyship.position.Z);
 
                             enemybomb.velocity = new Vector3(0f,
-                                    -MathHelper.Lerp(8f, shipMaxVelocity1, (float)r.NextDouble()),
+                                    -MathHelper.Lerp(shipMinVelocity1, shipMaxVelocity1, (float)r.NextDouble()),
                                     0f);
                         }
                     }
@@ -616,7 +616,7 @@ namespace Anti_aircraft_Warfare
                                     enemyship.position.X, enemyship.position.Y, enemyship.position.Z);
 
                             enemybomb.velocity = new Vector3(0f,
-                                    -MathHelper.Lerp(8f, shipMaxVelocity1, (float)r.NextDouble()),
+                                    -MathHelper.Lerp(shipMinVelocity1, shipMaxVelocity1, (float)r.NextDouble()),
                                     0f);
                         }
                     }

@@ -397,7 +397,7 @@ namespace Anti_aircraft_Warfare
 
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 // Draw Radar Center..    
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color((byte)100, (byte)100, (byte)100, (byte)150), 0f, RadarImageCenter, 110f / (RadarImage.Height * 0.5f), SpriteEffects.None, 0f);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color((byte)100, (byte)100, (byte)100, (byte)150), 0f, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * 0.5f), SpriteEffects.None, 0f);
 
                 //render enemy units to the radar, by scaling down the position of enemies to radar postion
                 // and by subtracting its relative postion with player's camera position tominus 
@@ -407,7 +407,7 @@ namespace Anti_aircraft_Warfare
                     float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 50000)
                     {
-                        shipPos *= 110f / 56000f;
+                        shipPos *= RadarScreenRadius / RadarRange;
                         shipPos = Vector2.Transform(shipPos, Matrix.CreateRotationZ(camera.HeadingDegrees * (float)Math.PI / 180));
                         shipPos += RadarCenterPos;
 
@@ -425,7 +425,7 @@ namespace Anti_aircraft_Warfare
                     float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 50000)
                     {
-                        shipPos *= 110f / 56000f;
+                        shipPos *= RadarScreenRadius / RadarRange;
                         shipPos = Vector2.Transform(shipPos, Matrix.CreateRotationZ(camera.HeadingDegrees * (float)Math.PI / 180));
                         shipPos += RadarCenterPos;
 
@@ -443,7 +443,7 @@ namespace Anti_aircraft_Warfare
                     float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 50000)
                     {
-                        shipPos *= 110f / 56000f;
+                        shipPos *= RadarScreenRadius / RadarRange;
                         shipPos = Vector2.Transform(shipPos, Matrix.CreateRotationZ(camera.HeadingDegrees * (float)Math.PI / 180));
                         shipPos += RadarCenterPos;
 
@@ -461,7 +461,7 @@ namespace Anti_aircraft_Warfare
                     float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 50000)
                     {
-                        shipPos *= 110f / 56000f;
+                        shipPos *= RadarScreenRadius / RadarRange;
                         shipPos = Vector2.Transform(shipPos, Matrix.CreateRotationZ(camera.HeadingDegrees * (float)Math.PI / 180));
                         shipPos += RadarCenterPos;
 
@@ -482,7 +482,7 @@ namespace Anti_aircraft_Warfare
                     float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 55000  && enemy.position.Y >= 0)
                     {
-                        shipPos *= 110f / 56000f;
+                        shipPos *= RadarScreenRadius / RadarRange;
                         shipPos = Vector2.Transform(shipPos, Matrix.CreateRotationZ(camera.HeadingDegrees * (float)Math.PI / 180));
                         shipPos += RadarCenterPos;
 
@@ -497,7 +497,7 @@ namespace Anti_aircraft_Warfare
                     float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 55000 && enemy.position.Y >= 0)
                     {
-                        shipPos *= 110f / 56000f;
+                        shipPos *= RadarScreenRadius / RadarRange;
                         shipPos = Vector2.Transform(shipPos, Matrix.CreateRotationZ(camera.HeadingDegrees * (float)Math.PI / 180));
                         shipPos += RadarCenterPos;
 
@@ -512,7 +512,7 @@ namespace Anti_aircraft_Warfare
                     float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 55000 && enemy.position.Y >= 0)
                     {
-                        shipPos *= 110f / 56000f;
+                        shipPos *= RadarScreenRadius / RadarRange;
                         shipPos = Vector2.Transform(shipPos, Matrix.CreateRotationZ(camera.HeadingDegrees * (float)Math.PI / 180));
                         shipPos += RadarCenterPos;
 
@@ -527,7 +527,7 @@ namespace Anti_aircraft_Warfare
                     float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 55000 && enemy.position.Y >= 0)
                     {
-                        shipPos *= 110f / 56000f;
+                        shipPos *= RadarScreenRadius / RadarRange;
                         shipPos = Vector2.Transform(shipPos, Matrix.CreateRotationZ(camera.HeadingDegrees * (float)Math.PI / 180));
                         shipPos += RadarCenterPos;
 

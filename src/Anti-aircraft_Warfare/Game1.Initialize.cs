@@ -517,13 +517,13 @@ namespace Anti_aircraft_Warfare
             graphics.ApplyChanges();
 
             // Change the eye height, acceleration and velocities.
-            camera.EyeHeightStanding = 110;
-            camera.Acceleration = new Vector3(800, 800, 800);
-            camera.VelocityWalking = new Vector3(200, 200, 200);
+            camera.EyeHeightStanding = CAMERA_PLAYER_EYE_HEIGHT;
+            camera.Acceleration = new Vector3(CAMERA_ACCELERATION_X, CAMERA_ACCELERATION_Y, CAMERA_ACCELERATION_Z);
+            camera.VelocityWalking = new Vector3(CAMERA_VELOCITY_X, CAMERA_VELOCITY_Y, CAMERA_VELOCITY_Z);
             camera.VelocityRunning = new Vector3(
-                camera.VelocityWalking.X * 2.0f,
+                camera.VelocityWalking.X * CAMERA_RUNNING_MULTIPLIER,
                 camera.VelocityWalking.Y * CAMERA_RUNNING_JUMP_MULTIPLIER,
-                camera.VelocityWalking.Z * 2.0f);
+                camera.VelocityWalking.Z * CAMERA_RUNNING_MULTIPLIER);
 
             // Perspective  por defecto
             camera.Perspective(

@@ -719,7 +719,7 @@ mAlphaValue23 = 180;//se activa la opción 2 y se desactiva la opción 4 del men
 		if ((GamePad.GetState(usuarioconectado).Buttons.A == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.A)) && currentGameState == GameState.LEVEL_CHANGE && cargavalor <=0) 
 			{
 				currentGameState = GameState.LEVEL00;
-			camera.Position = new Vector3(0.0f, 110.0f, 0.0f);
+			camera.Position = new Vector3(0.0f, CAMERA_PLAYER_EYE_HEIGHT, 0.0f);
 			tiempobombardeo = new TimeSpan(0, 0, 0);
 			timeremain = new TimeSpan(0, 3, 0);
 			

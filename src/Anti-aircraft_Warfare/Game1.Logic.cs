@@ -445,7 +445,7 @@ void Valoresincrementales()
         void UpdateWeapon()
         {
             weapon.CopyAbsoluteBoneTransformsTo(weaponTransforms);
-            weaponWorldMatrix = camera.WeaponWorldMatrix(WEAPON_X_OFFSET, -8, WEAPON_Z_OFFSET, WEAPON_SCALE);
+            weaponWorldMatrix = camera.WeaponWorldMatrix(WEAPON_X_OFFSET, WEAPON_Y_OFFSET, WEAPON_Z_OFFSET, WEAPON_SCALE);
 
 
         }

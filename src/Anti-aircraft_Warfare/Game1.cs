@@ -159,8 +159,8 @@ namespace Anti_aircraft_Warfare
             //---Generacion de Disparos ---//
 
 
-            missiles = new GameObject[15];
-            for (int x = 0; x < (int)15; x++)
+            missiles = new GameObject[numMissiles];
+            for (int x = 0; x < numMissiles; x++)
             {
                 missiles[x] = new GameObject();
                 missiles[x].model = Content.Load<Model>("Models/bullet");
@@ -169,8 +169,8 @@ namespace Anti_aircraft_Warfare
                
             }
 
-            missiles1 = new GameObject[15];
-            for (int x = 0; x < (int)15; x++)
+            missiles1 = new GameObject[numMissiles1];
+            for (int x = 0; x < numMissiles1; x++)
             {
                 missiles1[x] = new GameObject();
                 missiles1[x].model = Content.Load<Model>("Models/bullet");
