@@ -397,14 +397,13 @@ namespace Anti_aircraft_Warfare
 
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 // Draw Radar Center..    
-                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color((byte)100, (byte)100, (byte)100, (byte)150), 0f, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * 0.5f), SpriteEffects.None, 0f);
+                spriteBatch.Draw(radarfondo, RadarCenterPos, null, new Color(100, 100, 100, 150), 0f, RadarImageCenter, RadarScreenRadius / (RadarImage.Height * 0.5f), SpriteEffects.None, 0f);
 
                 //render enemy units to the radar, by scaling down the position of enemies to radar postion
                 // and by subtracting its relative postion with player's camera position tominus 
                 foreach (GameObject enemy in enemyShips)
                 {
                     Vector2 shipPos = new Vector2((enemy.position.X - camera.Position.X), (enemy.position.Z - camera.Position.Z));
-                    float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 50000)
                     {
                         shipPos *= RadarScreenRadius / RadarRange;
@@ -422,7 +421,6 @@ namespace Anti_aircraft_Warfare
                 foreach (GameObject enemy in enemyShips1)
                 {
                     Vector2 shipPos = new Vector2((enemy.position.X - camera.Position.X), (enemy.position.Z - camera.Position.Z));
-                    float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 50000)
                     {
                         shipPos *= RadarScreenRadius / RadarRange;
@@ -440,7 +438,6 @@ namespace Anti_aircraft_Warfare
                 foreach (GameObject enemy in enemyShips2)
                 {
                     Vector2 shipPos = new Vector2((enemy.position.X - camera.Position.X), (enemy.position.Z - camera.Position.Z));
-                    float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 50000)
                     {
                         shipPos *= RadarScreenRadius / RadarRange;
@@ -458,7 +455,6 @@ namespace Anti_aircraft_Warfare
                 foreach (GameObject enemy in enemyShips3)
                 {
                     Vector2 shipPos = new Vector2((enemy.position.X - camera.Position.X), (enemy.position.Z - camera.Position.Z));
-                    float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 50000)
                     {
                         shipPos *= RadarScreenRadius / RadarRange;
@@ -479,7 +475,6 @@ namespace Anti_aircraft_Warfare
                 foreach (GameObject enemy in enemyhouseShips)
                 {
                     Vector2 shipPos = new Vector2((enemy.position.X - camera.Position.X), (enemy.position.Z - camera.Position.Z));
-                    float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 55000  && enemy.position.Y >= 0)
                     {
                         shipPos *= RadarScreenRadius / RadarRange;
@@ -494,7 +489,6 @@ namespace Anti_aircraft_Warfare
                 foreach (GameObject enemy in enemyhouseShips2)
                 {
                     Vector2 shipPos = new Vector2((enemy.position.X - camera.Position.X), (enemy.position.Z - camera.Position.Z));
-                    float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 55000 && enemy.position.Y >= 0)
                     {
                         shipPos *= RadarScreenRadius / RadarRange;
@@ -509,7 +503,6 @@ namespace Anti_aircraft_Warfare
                 foreach (GameObject enemy in enemyhouseShips3)
                 {
                     Vector2 shipPos = new Vector2((enemy.position.X - camera.Position.X), (enemy.position.Z - camera.Position.Z));
-                    float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 55000 && enemy.position.Y >= 0)
                     {
                         shipPos *= RadarScreenRadius / RadarRange;
@@ -524,7 +517,6 @@ namespace Anti_aircraft_Warfare
                 foreach (GameObject enemy in enemyhouseShips1)
                 {
                     Vector2 shipPos = new Vector2((enemy.position.X - camera.Position.X), (enemy.position.Z - camera.Position.Z));
-                    float lengthSquared = shipPos.LengthSquared();
                     if (Vector2.Distance(new Vector2(enemy.position.X, enemy.position.Z), new Vector2(camera.Position.X, camera.Position.Z)) < 55000 && enemy.position.Y >= 0)
                     {
                         shipPos *= RadarScreenRadius / RadarRange;

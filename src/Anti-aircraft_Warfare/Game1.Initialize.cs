@@ -475,7 +475,7 @@ namespace Anti_aircraft_Warfare
             videodeadplayer = new Microsoft.Xna.Framework.Media.VideoPlayer();
             
             //Initialize our graphics
-            graphics.MinimumPixelShaderProfile = ShaderProfile.PS_2_0; ;
+            graphics.MinimumPixelShaderProfile = ShaderProfile.PS_2_0;
            
             explosionParticles = new ExplosionParticleSystem(this, Content);
             explosionSmokeParticles = new ExplosionSmokeParticleSystem(this, Content);

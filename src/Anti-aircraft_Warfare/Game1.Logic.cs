@@ -54,7 +54,7 @@ namespace Anti_aircraft_Warfare
                     PRESIONARRIBA = 50;
 
           
-            for (PlayerIndex i = 0; (int)i <= 3; i++)
+            for (PlayerIndex i = PlayerIndex.One; i <= PlayerIndex.Four; i++)
             {
                 if (currentGameState == GameState.LOBBY && PRESIONABAJO == 50)
                 if (GamePad.GetState(usuarioconectado).DPad.Down == ButtonState.Pressed || GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y < 0 || Keyboard.GetState().IsKeyDown(Keys.Down))
@@ -123,7 +123,7 @@ namespace Anti_aircraft_Warfare
                 }
             }
 
-            for (PlayerIndex i = 0; (int)i <= 3; i++)
+            for (PlayerIndex i = PlayerIndex.One; i <= PlayerIndex.Four; i++)
             {
                 if (currentGameState == GameState.LOBBY && PRESIONARRIBA == 50)
                 if (GamePad.GetState(usuarioconectado).DPad.Up == ButtonState.Pressed || GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y > 0 || Keyboard.GetState().IsKeyDown(Keys.Up))
@@ -177,7 +177,7 @@ namespace Anti_aircraft_Warfare
             }
 
 
-            for (PlayerIndex i = 0; (int)i <= 3; i++)
+            for (PlayerIndex i = PlayerIndex.One; i <= PlayerIndex.Four; i++)
             {
                 if (currentGameState == GameState.OPCION1 && PRESIONABAJO == 50)
                 if (GamePad.GetState(usuarioconectado).DPad.Down == ButtonState.Pressed || GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y < 0 || Keyboard.GetState().IsKeyDown(Keys.Down))
@@ -221,7 +221,7 @@ namespace Anti_aircraft_Warfare
                 }
             }
 
-            for (PlayerIndex i = 0; (int)i <= 3; i++)
+            for (PlayerIndex i = PlayerIndex.One; i <= PlayerIndex.Four; i++)
             {
                 if (currentGameState == GameState.OPCION1 && PRESIONARRIBA == 50)
                 if (GamePad.GetState(usuarioconectado).DPad.Up == ButtonState.Pressed || GamePad.GetState(usuarioconectado).ThumbSticks.Left.Y > 0 || Keyboard.GetState().IsKeyDown(Keys.Up))
@@ -377,7 +377,7 @@ namespace Anti_aircraft_Warfare
 
         void confirmwarning(IAsyncResult result)
         {
-            int? response = Guide.EndShowMessageBox(result);
+            Guide.EndShowMessageBox(result);
         }
 
 /// <summary>
